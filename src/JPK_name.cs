@@ -21,6 +21,7 @@ namespace LORMERIA
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private string prog_name = "";
+        private string sp_10 = "";
         private string strProcessorId = JPK_proc.getManagementInfo("Win32_Processor", "ProcessorId");
 
         public JPK_name(string prgn)
@@ -87,6 +88,15 @@ namespace LORMERIA
             configFile.AppSettings.Settings.Add("user_logo", user_logo);
             configFile.Save();
             this.Close();
+        }
+
+        /// <summary>
+        /// The six licence fields (info, nip, login, pass, enid, logo) for this processor, NIP and
+        /// password, as the licence server answers them.
+        /// </summary>
+        private string[] dane_z_pliku(string processorId, string nip, string pass)
+        {
+            return licencja_serwer.pobierz(processorId, nip, pass);
         }
     }
     

@@ -16,7 +16,7 @@ namespace LORMERIA
         public DataRow rek_par = null;
 
         private string prog_name = "";
-        private string prog_wer = "";
+        protected string prog_wer = "";
         private DataTable tab_par = new DataTable();
         private DataTable tab_firms = new DataTable();
         private ToolTip _toolTip = new ToolTip();
@@ -47,13 +47,21 @@ namespace LORMERIA
         private TextBox[] pola_zakv;
 
         private string plik_wynikowy = "";
-        private string plik_wynikowy7 = "";
+        protected string plik_wynikowy7 = "";
         private int nr_pliku = 0;
 
         private DateTime data_od = DateTime.MinValue;
         private DateTime data_do = DateTime.MinValue;
 
-        private Configuration config;
+        protected Configuration config;
+
+        // The JPK_V7 header that gen_JPK writes: namespace, kodSystemowy, wersjaSchemy and
+        // WariantFormularza; JPK_V7M (1) here, the variants set their own.
+        protected string v7_ns = "http://crd.gov.pl/wzor/2020/05/08/9393/";
+        protected string v7_kod = "JPK_V7M (1)";
+        protected string v7_wersja = "1-2E";
+        protected string v7_wariant = "1";
+        protected int[,] kwar;
 
         string[] mss = {"Wybierz miesiąc", "Styczeń", "Luty", "Marzec", "Kwiecień", "Maj", 
                         "Czerwiec", "Lipiec", "Sierpień", "Wrzesień", "Październik", "Listopad", "Grudzień" };
@@ -225,6 +233,11 @@ namespace LORMERIA
             rf["opis"] = "KRL - format KRL";
             tf.Rows.Add(rf);
 
+            rf = tf.NewRow();
+            rf["format"] = "PRO";
+            rf["opis"] = "PRO - format PRO";
+            tf.Rows.Add(rf);
+
             cb_format.DataSource = tf;
             cb_format.DisplayMember = "opis";
             cb_format.ValueMember = "format";
@@ -232,10 +245,10 @@ namespace LORMERIA
 
             int mm = DateTime.Now.Month;
             int yy = DateTime.Now.Year;
-            int[,] kwar = new int[,] { { 1, yy }, { 2, yy }, { 3, yy }, { 4, yy } };
+            kwar = new int[,] { { 1, yy }, { 2, yy }, { 3, yy }, { 4, yy } };
             // These checks run from the highest threshold down, so the last matching one wins. For
             // example, with mm = 5 the quarters become Q3 and Q4 of last year and Q1 and Q2 of
-            // this year. kwar is not used afterwards.
+            // this year. The quarterly window offers these quarters.
             if (mm < 10) kwar = new int[,] { { 4, yy - 1 }, { 1, yy }, { 2, yy }, { 3, yy } };
             if (mm < 7) kwar = new int[,] { { 3, yy - 1 }, { 4, yy - 1 }, { 1, yy }, { 2, yy } };
             if (mm < 4) kwar = new int[,] { { 2, yy - 1 }, { 3, yy - 1 }, { 4, yy - 1 }, { 1, yy } };
@@ -269,7 +282,7 @@ namespace LORMERIA
         /// A missing key makes the indexer return null, and .Value then throws. The catch adds the
         /// key with its built-in default, and the file is saved once if anything was added.
         /// </summary>
-        private void get_cfg()
+        protected virtual void get_cfg()
         {
             bool cs = false;
             try
@@ -492,6 +505,46 @@ namespace LORMERIA
                 cs = true;
             }
 
+            try
+            {
+                jpk_podmiot = config.AppSettings.Settings["jpk_podmiot"].Value.ToString().Trim();
+            }
+            catch
+            {
+                config.AppSettings.Settings.Add("jpk_podmiot", jpk_podmiot);
+                cs = true;
+            }
+
+            try
+            {
+                jpk_imie = config.AppSettings.Settings["jpk_imie"].Value.ToString().Trim();
+            }
+            catch
+            {
+                config.AppSettings.Settings.Add("jpk_imie", jpk_imie);
+                cs = true;
+            }
+
+            try
+            {
+                jpk_nazwisko = config.AppSettings.Settings["jpk_nazwisko"].Value.ToString().Trim();
+            }
+            catch
+            {
+                config.AppSettings.Settings.Add("jpk_nazwisko", jpk_nazwisko);
+                cs = true;
+            }
+
+            try
+            {
+                jpk_data_ur = config.AppSettings.Settings["jpk_data_ur"].Value.ToString().Trim();
+            }
+            catch
+            {
+                config.AppSettings.Settings.Add("jpk_data_ur", jpk_data_ur);
+                cs = true;
+            }
+
             if (cs) config.Save();
 
             lab_nip.Text = jpk_nip;
@@ -501,28 +554,32 @@ namespace LORMERIA
             lab_adr.Text = jpk_adr1 + " " + jpk_adr2 + " " + jpk_adr3 + ", NIP: " + jpk_nip;
             lab_ver.Text = "v." + prog_wer;
         }
-        private string jpk_adr1 = "demo";
-        private string jpk_adr2 = "demo";
-        private string jpk_adr3 = "demo";
-        private string jpk_nip = "1111111111";
-        private string jpk_krs = "0000111111";
-        private string jpk_kodkraju = "PL";
-        private string jpk_regon = "123456789";
-        private string jpk_urzad = "1111";
-        private string jpk_wojewodztwo = "";
-        private string jpk_powiat = "";
-        private string jpk_gmina = "";
-        private string jpk_ulica = "";
-        private string jpk_nrdomu = "";
-        private string jpk_nrlokalu = "";
-        private string jpk_miasto = "Kacze Doły";
-        private string jpk_kod_pocz = "";
-        private string jpk_poczta = "";
-        private string jpk_email = "";
-        private string jpk_telefon = "";
-        private string jpk_pkd = "";
-        private string jpk_folder_out = "c:\\temp_cv";
-        private string jpk_xls = "NIE";
+        protected string jpk_adr1 = "demo";
+        protected string jpk_adr2 = "demo";
+        protected string jpk_adr3 = "demo";
+        protected string jpk_nip = "1111111111";
+        protected string jpk_krs = "0000111111";
+        protected string jpk_kodkraju = "PL";
+        protected string jpk_regon = "123456789";
+        protected string jpk_urzad = "1111";
+        protected string jpk_wojewodztwo = "";
+        protected string jpk_powiat = "";
+        protected string jpk_gmina = "";
+        protected string jpk_ulica = "";
+        protected string jpk_nrdomu = "";
+        protected string jpk_nrlokalu = "";
+        protected string jpk_miasto = "Kacze Doły";
+        protected string jpk_kod_pocz = "";
+        protected string jpk_poczta = "";
+        protected string jpk_email = "";
+        protected string jpk_telefon = "";
+        protected string jpk_pkd = "";
+        protected string jpk_folder_out = "c:\\temp_cv";
+        protected string jpk_xls = "NIE";
+        protected string jpk_podmiot = "P";
+        protected string jpk_imie = "";
+        protected string jpk_nazwisko = "";
+        protected string jpk_data_ur = "";
 
         private void bt_clear_Click(object sender, EventArgs e)
         {
@@ -619,7 +676,7 @@ namespace LORMERIA
         /// Runs on every text, tab, format or filing-type change. It clears only the selected tab's
         /// tables, resets all box totals, and then reparses.
         /// </summary>
-        private void ref_tab()
+        protected void ref_tab()
         {
             if (tab_plk.SelectedTab == tab_plk.TabPages[0])
             {
@@ -759,6 +816,10 @@ namespace LORMERIA
                     rp["Poczta"] = jpk_poczta;
                     rp["Email"] = jpk_email;
                     rp["Telefon"] = jpk_telefon;
+                    rp["Podmiot"] = jpk_podmiot;
+                    rp["ImiePierwsze"] = jpk_imie;
+                    rp["Nazwisko"] = jpk_nazwisko;
+                    rp["DataUrodzenia"] = jpk_data_ur;
 
                     gen_JPK(tab_head3, tab_podm3, tab_xml3s, tab_xml3z);
 
@@ -809,6 +870,7 @@ namespace LORMERIA
                 else
                 {
                     if (form_typ == "KRL") read_krl(txx, tbs, tbz);
+                    if (form_typ == "PRO") read_pro(txx, tbs, tbz);
                 }
             }
         }
@@ -1558,6 +1620,8 @@ namespace LORMERIA
                                 case "0":
                                     netto_0 = vatbrt;
                                     break;
+                                case "":
+                                    break;
                                 default:
                                     netto_zw = vatbrt;
                                     break;
@@ -1717,7 +1781,7 @@ namespace LORMERIA
         /// Builds two documents from the same tables: JPK_VAT (3) into plik_wynikowy and rt_p3,
         /// then JPK_V7M into plik_wynikowy7 and rt_p7. Both tbh and tbp must have at least one row.
         /// </summary>
-        private void gen_JPK(DataTable tbh, DataTable tbp, DataTable tbs, DataTable tbz)
+        protected virtual void gen_JPK(DataTable tbh, DataTable tbp, DataTable tbs, DataTable tbz)
         {
             DataRow rh = tbh.Rows[0];
             DateTime dtod = Convert.ToDateTime(rh["DataOd"]);
@@ -1952,7 +2016,7 @@ namespace LORMERIA
             sb = new System.Text.StringBuilder();
             sb.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?>").Append(ls);
             sb.Append("<tns:JPK xmlns:etd=\"http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2020/03/11/eD/DefinicjeTypy/\" ");
-            sb.Append("xmlns:tns=\"http://crd.gov.pl/wzor/2020/05/08/9393/\" ");
+            sb.Append("xmlns:tns=\"" + v7_ns + "\" ");
             sb.Append("xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">").Append(ls);
 
             // JPK_VAT (3) writes CelZlozenia as the tb_kor number, 0 for a first filing. JPK_V7M
@@ -1961,14 +2025,14 @@ namespace LORMERIA
             else icelzlo = 2;
 
             sb.Append("\t").Append("<tns:Naglowek>").Append(ls);
-            sb.Append("\t\t").Append("<tns:KodFormularza kodSystemowy=\"JPK_V7M (1)\" wersjaSchemy=\"1-2E\">JPK_VAT</tns:KodFormularza>").Append(ls);
-            sb.Append("\t\t").Append("<tns:WariantFormularza>1</tns:WariantFormularza>").Append(ls);
+            sb.Append("\t\t").Append("<tns:KodFormularza kodSystemowy=\"" + v7_kod + "\" wersjaSchemy=\"" + v7_wersja + "\">JPK_VAT</tns:KodFormularza>").Append(ls);
+            sb.Append("\t\t").Append("<tns:WariantFormularza>" + v7_wariant + "</tns:WariantFormularza>").Append(ls);
             sb.Append("\t\t").Append("<tns:DataWytworzeniaJPK>" + (DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")) + "</tns:DataWytworzeniaJPK>").Append(ls);
             sb.Append("\t\t").Append("<tns:NazwaSystemu>LORMERIA " + prog_wer + "</tns:NazwaSystemu>").Append(ls);
             sb.Append("\t\t").Append("<tns:CelZlozenia poz=\"P_7\">" + icelzlo.ToString() + "</tns:CelZlozenia>").Append(ls);
             sb.Append("\t\t").Append("<tns:KodUrzedu>" + jpk_urzad + "</tns:KodUrzedu>").Append(ls);
-            sb.Append("\t\t").Append("<tns:Rok>" + dtod.Year.ToString() + "</tns:Rok>").Append(ls);
-            sb.Append("\t\t").Append("<tns:Miesiac>" + dtod.Month.ToString() + "</tns:Miesiac>").Append(ls);
+            sb.Append("\t\t").Append("<tns:Rok>" + mies_V7(dtod, dtdo).Year.ToString() + "</tns:Rok>").Append(ls);
+            sb.Append("\t\t").Append("<tns:Miesiac>" + mies_V7(dtod, dtdo).Month.ToString() + "</tns:Miesiac>").Append(ls);
             sb.Append("\t").Append("</tns:Naglowek>").Append(ls);
 
             r1 = tbp.Rows[0];
@@ -2261,6 +2325,14 @@ namespace LORMERIA
         }
 
         /// <summary>
+        /// The month of the JPK_V7 header (Rok, Miesiac): the first month of the period here.
+        /// </summary>
+        protected virtual DateTime mies_V7(DateTime dtod, DateTime dtdo)
+        {
+            return dtod;
+        }
+
+        /// <summary>
         /// Removes dashes and spaces. Anything shorter than 10 characters becomes "brak", e.g.
         /// "123-456-78-90" gives "1234567890".
         /// </summary>
@@ -2351,7 +2423,7 @@ namespace LORMERIA
                 string nip = ktr_nip(jpk_nip);
 
                 string path_file = jpk_folder_out;
-                string nazwa_plik = "JPK_V7M_" + waluta + "_" + nip + "_" + data_od.ToString("yyyyMMdd") + "_" + data_do.ToString("yyyyMMdd") + ".xml";
+                string nazwa_plik = v7_kod.Substring(0, 7) + "_" + waluta + "_" + nip + "_" + data_od.ToString("yyyyMMdd") + "_" + data_do.ToString("yyyyMMdd") + ".xml";
                 if (!Directory.Exists(path_file))
                 {
                     try

@@ -16,29 +16,6 @@ namespace LORMERIA
     public partial class jpk_sf : Form
     {
         #region zmienne...
-        private string prog_name; private string prog_wer; private List<linia_bilansu> aktywa; private List<linia_bilansu> pasywa; private List<linia_bilansu> rzis;
-        Panel panel_zs;
-        RadioButton rbzs_P;
-        RadioButton rbzs_K;
-        RadioButton rbr_3;
-        RadioButton rbr_2;
-        RadioButton rbr_1;
-        RadioButton rbk_T;
-        TabControl tabSP;
-        Panel pn_7C;
-
-        TabPage tabXML;
-        private string akt_plk; private string jpk_adr1;
-        private string jpk_adr2; private string jpk_adr3; private string jpk_nip; private string jpk_folder_out;
-        private int subl;
-        private Panel pn_zals;
-        private LinkLabel lb_get_data;
-        private SplitContainer spc_wynik;
-        private RichTextBox rt_xml;
-        private RichTextBox rt_test;
-        private DateTimePicker dtp_rap_do;
-        private DateTimePicker dtp_rap_od;
-        private List<zalacznik> zals;
         #endregion
         #region <<< GENERATE SPRAWOZDANIE
         private string add_key_bil(string zed, string beg, string klucz, List<linia_bilansu> lista)
@@ -192,14 +169,6 @@ namespace LORMERIA
         }
 
 
-        static string title;
-        static List<linia_bilansu> lista;
-        static int start_rek = 0;
-        static int strona = 0;
-        static DateTime dat_akt;
-        static DateTime dat_old;
-        static int baz_lines;
-        static int lineWrite;
 
         private void aktywa_dr(string ops, List<linia_bilansu> lbi)
         {
@@ -594,9 +563,6 @@ namespace LORMERIA
         }
         #endregion
         #region TESTY... XML
-        public static System.Drawing.Pen pn0 = new System.Drawing.Pen(Brushes.Black, 1);
-        public static System.Drawing.Pen pn2 = new System.Drawing.Pen(Brushes.White, 1);
-        public static System.Drawing.Pen pg2 = new System.Drawing.Pen(Brushes.LightGray, 2);
         private void rt_test_TextChanged(object sender, EventArgs e)
         {
             if (rt_test.Text.Length == 0)
