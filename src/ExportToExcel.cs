@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using ClosedXML.Excel;
 
@@ -21,14 +20,7 @@ namespace LORMERIA
                     for (int c = 0; c < tb.Columns.Count; c++) ws.Cell(row, c + 1).Value = tb.Columns[c].ColumnName;
                     row++;
                 }
-                foreach (DataRow r in tb.Rows)
-                {
-                    for (int c = 0; c < tb.Columns.Count; c++)
-                    {
-                        if (r[c] != DBNull.Value) ws.Cell(row, c + 1).Value = r[c];
-                    }
-                    row++;
-                }
+                ws.Cell(row, 1).InsertData(tb);
                 wb.SaveAs(path + ".xlsx");
             }
         }
