@@ -660,6 +660,9 @@ namespace LORMERIA {
                             poz = new poz_bil(); poz.kolumna = "B,III,2,A,2"; poz.opis = "- powyżej 12 miesięcy"; poz.elementy = new string[] { };
                             wiersz = tb_P.NewRow(); wiersz["linia"] = poz; tb_P.Rows.Add(wiersz);
 
+                            poz = new poz_bil(); poz.kolumna = "B,III,2,B"; poz.opis = "inne"; poz.elementy = new string[] { };
+                            wiersz = tb_P.NewRow(); wiersz["linia"] = poz; tb_P.Rows.Add(wiersz);
+
                             // The description text is stored as written, including its spelling,
                             // and appears as the label wherever opis is shown.
                             poz = new poz_bil(); poz.kolumna = "B,III,3"; poz.opis = "Zobowiązania wobec jednostek pzostałych"; poz.elementy = new string[]{ "B,III,3,A","B,III,3,B", "B,III,3,C","B,III,3,D", "B,III,3,E", "B,III,3,F","B,III,3,G", "B,III,3,H", "B,III,3,I" };
@@ -1273,9 +1276,7 @@ namespace LORMERIA {
                                 poz = new poz_bil(); poz.kolumna = "G,I,A,1"; poz.opis = "– w których jednostka posiada zaangażowanie w kapitale"; poz.elementy = new string[] { }; poz.status = "SUB";
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
-                                // Marked BASE with empty elementy. Its SUB row "G,I,B,1" is still
-                                // added next.
-                                poz = new poz_bil(); poz.kolumna = "G,I,B"; poz.opis = "Od jednostek pozostałych, w tym:"; poz.elementy = new string[] { }; poz.status = "BASE";
+                                poz = new poz_bil(); poz.kolumna = "G,I,B"; poz.opis = "Od jednostek pozostałych, w tym:"; poz.elementy = new string[] { "G,I,B,1" }; poz.status = "BASE";
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
                                 poz = new poz_bil(); poz.kolumna = "G,I,B,1"; poz.opis = "– w których jednostka posiada zaangażowanie w kapitale"; poz.elementy = new string[] { }; poz.status = "SUB";

@@ -20,12 +20,8 @@ namespace LORMERIA
         private void get_file_data(string zakr)
         {
             // For "B" and "R", fill_one_field puts each KwotaA into the B column and drops all
-            // other amounts. The invert flag is set here and never cleared in this method, so it
-            // stays on for later loads.
-            if (zakr == "B" || zakr == "R")
-            {
-                invert = true;
-            }
+            // other amounts; a full load reads the columns as they are.
+            invert = (zakr == "B" || zakr == "R");
 
             string xt = rt_test.Text;
             // kodsys is read from the raw text in rt_test, not from the XML tree. The variant
@@ -233,8 +229,10 @@ namespace LORMERIA
                                                 case "P_1D":
                                                     // The NIP is reset because the file may lack it, and
                                                     // an old value must not survive. KRS is not reset,
-                                                    // so it keeps its earlier value when absent.
+                                                    // so it keeps its earlier value when absent. P_1D
+                                                    // holds the NIP as its text, or NIP or KRS elements.
                                                     jpk_nip = "";
+                                                    if (!xx3.HasElements) jpk_nip = xx3.Value;
                                                     foreach (XElement xx3a in xx3.Elements())
                                                     {
                                                         jpk_strona = el_naz(xx3a);
@@ -249,6 +247,9 @@ namespace LORMERIA
                                                                 break;
                                                         }
                                                     }
+                                                    break;
+                                                case "P_1E":
+                                                    jpk_krs = jpk_el_war;
                                                     break;
                                             }
                                         }
@@ -295,14 +296,14 @@ namespace LORMERIA
                                                 case "DataOd":
                                                     dtp_okres_od.Value = Convert.ToDateTime(jpk_el_war).Date;
                                                     // The explicit period is turned on by any one of
-                                                    // DataOd, DataDo or DataDoOPis.
+                                                    // DataOd, DataDo or DataDoOpis.
                                                     ch_okres.Checked = true;
                                                     break;
                                                 case "DataDo":
                                                     dtp_okres_do.Value = Convert.ToDateTime(jpk_el_war).Date;
                                                     ch_okres.Checked = true;
                                                     break;
-                                                case "DataDoOPis":
+                                                case "DataDoOpis":
                                                     this.rt_okres.Text = jpk_el_war;
                                                     ch_okres.Checked = true;
                                                     break;
@@ -1046,13 +1047,13 @@ namespace LORMERIA
         {
             string stag = ((LinkLabel)sender).Tag.ToString();
             // This parse runs on every Tag, so the first three characters must be digits even when
-            // the Tag has no @COMVAR@ parts. Otherwise it throws before the split.
+            // the Tag has no @OBVAVAN@ parts. Otherwise it throws before the split.
             int ii = Convert.ToInt32(stag.Substring(0, 3));
 
-            string[] comVar = stag.Split(new string[] { "@COMVAR@" }, StringSplitOptions.None);
+            string[] comVar = stag.Split(new string[] { "@OBVAVAN@" }, StringSplitOptions.None);
 
             // The Tag holds the index, a relative file name and the base64 content, split by
-            // @COMVAR@. Any other number of parts does nothing.
+            // @OBVAVAN@, as dod_zal and add_zal join it. Any other number of parts does nothing.
             if (comVar.Length == 3)
             {
                 ii = Convert.ToInt32(comVar[0]);

@@ -73,10 +73,10 @@ namespace LORMERIA
             {
                 tv = tt ? "SFJMIT" : "SFJMIZ";
             }
-            // Spaces are removed from the tax number so that formatted input still matches file
-            // names that contain only digits. Each "????" stands for the month and day after the
+            // The tax number keeps only its digits, as in the file names the statement is saved
+            // under, so formatted input still matches them. Each "????" stands for the month and day after the
             // year, and "*" allows a suffix before the extension.
-            plik = tv + "_" + jpk_nip.Replace(" ", "") + "_" + last.ToString("yyyy") + "????_" +
+            plik = tv + "_" + cv_proc.cnv_nip(jpk_nip) + "_" + last.ToString("yyyy") + "????_" +
             		last1.ToString("yyyy") + "????*.xml";
             // Only the year of the start date is passed as rr, so a period that crosses years is
             // identified by its starting year.
@@ -107,7 +107,7 @@ namespace LORMERIA
                 tv = tt ? "SFJMAT" : "SFJMAZ";
             else
                 tv = tt ? "SFJMIT" : "SFJMIZ";
-            plik = tv + "_" + jpk_nip.Replace(" ", "") + "_" + last.ToString("yyyy") + "????_" + last1.ToString("yyyy") + "????*.xml";
+            plik = tv + "_" + cv_proc.cnv_nip(jpk_nip) + "_" + last.ToString("yyyy") + "????_" + last1.ToString("yyyy") + "????*.xml";
             get_last(plik, last.Year, "R");
 
         }
