@@ -81,6 +81,11 @@ namespace LORMERIA.Tests
         /// <summary>Writes JPK.config beside the program with the given keys over the demo company.</summary>
         public static void Config(params string[] keyValues)
         {
+            // the date patterns JPK_main sets for the program's thread
+            var ci = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
+            ci.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+            ci.DateTimeFormat.LongDatePattern = "yyyy-MM-dd HH:mm:ss";
+            System.Threading.Thread.CurrentThread.CurrentCulture = ci;
             var kv = new System.Collections.Generic.Dictionary<string, string>
             {
                 { "jpk_adr1", "demo" }, { "jpk_adr2", "demo" }, { "jpk_adr3", "demo" }, { "jpk_nip", "1111111111" },
