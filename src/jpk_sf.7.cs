@@ -1010,12 +1010,12 @@ namespace LORMERIA
                 }
 
                 string ftyp = "pdf";
-                string ftemp = @"c:\temp_cv\temps";
+                string ftemp = Path.Combine(Path.GetTempPath(), "temp_cv", "temps");
                 if (!Directory.Exists(ftemp)) Directory.CreateDirectory(ftemp);
 
                 // Each slot writes to a fixed name, test_<n>.pdf, so opening a slot again
                 // overwrites the earlier copy.
-                string wf = ftemp + "\\test_" + (ii+1).ToString() + "." + ftyp;
+                string wf = Path.Combine(ftemp, "test_" + (ii+1).ToString() + "." + ftyp);
                 try
                 {
                     using (Stream stream = File.Create(wf))
@@ -1073,7 +1073,7 @@ namespace LORMERIA
                     }
                     string ftyp = Path.GetExtension(fpath);
 
-                    string ftemp = @"c:\temp_cv\temps";
+                    string ftemp = Path.Combine(Path.GetTempPath(), "temp_cv", "temps");
                     if (!Directory.Exists(ftemp)) Directory.CreateDirectory(ftemp);
 
                     // The target path is resolved and must stay inside the temp folder. A name

@@ -51,6 +51,9 @@ namespace LORMERIA.Tests
                 Ui.Get<DateTimePicker>(f, "dtp_okres_od").Value = new DateTime(2025, 1, 1);
                 Ui.Get<DateTimePicker>(f, "dtp_okres_do").Value = new DateTime(2025, 1, 1);
                 Ui.Get<RichTextBox>(f, "rt_okres").Text = "do dnia likwidacji";
+                Ui.Get<RichTextBox>(f, "tb_zal1").Text = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("%PDF zalacznik"));
+                Ui.Get<TextBox>(f, "tb_naz1").Text = "zalacznik_1.pdf";
+                Ui.Get<RichTextBox>(f, "rt_inf_dod1").Text = "Informacja dodatkowa";
                 Ui.Modal(() => Ui.Click(f, "bt_spf_Click"));
                 return Ui.Get<string>(f, "akt_plk");
             }
@@ -96,6 +99,13 @@ namespace LORMERIA.Tests
                 Assert.Equal("77,00", Box(f, "rzis", "G,I,B,1").Text);
                 Assert.Equal("do dnia likwidacji", Ui.Get<RichTextBox>(f, "rt_okres").Text);
                 Assert.Equal("0000123456", Ui.Get<string>(f, "jpk_krs"));
+
+                // the attachment listed on the result tab is written out when clicked
+                LinkLabel zal = Ui.Get<Panel>(f, "pn_zals").Controls.OfType<LinkLabel>().Single();
+                string written = Path.Combine(Path.GetTempPath(), "temp_cv", "temps", "zalacznik_1.pdf");
+                if (File.Exists(written)) File.Delete(written);
+                Ui.Modal(() => Ui.Call(f, "lb_zshow_LinkClicked", zal, null));
+                Assert.Equal("%PDF zalacznik", File.ReadAllText(written));
             }
             Assert.Contains("<add key=\"jpk_nip\" value=\"5260001246\" />", File.ReadAllText(Path.Combine(Ui.Dir, "JPK.config")));
         }
