@@ -266,6 +266,9 @@ namespace LORMERIA
             this.Name = "JPK_main";
             this.Text = "Obsługa plików JPK";
             this.Activated += new System.EventHandler(this.JPK_main_Activated);
+            // Shown too, for desktops that never activate the window (no window manager); the
+            // first flag keeps the start work to one run.
+            this.Shown += new System.EventHandler(this.JPK_main_Activated);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.JPK_main_KeyPress);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -696,6 +699,8 @@ namespace LORMERIA
                 if (line.Contains(what))
                 {
                     int pz1 = line.IndexOf("value=\"");
+                    // an empty value may be saved as <add key="..." /> with no value at all
+                    if (pz1 < 0) break;
                     int pz2 = line.IndexOf("\" />");
                     val = line.Substring(pz1 + 7, pz2 - pz1 - 7);
                     break;

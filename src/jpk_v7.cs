@@ -28,7 +28,8 @@ namespace LORMERIA
             get_cfg();
 
             bool w22 = (wersja == "22");
-            v7_ns = "http://crd.gov.pl/wzor/" + (w22 ? "2021/12/27/1114" : "2020/05/08/939") + (w22 ? (okres == "K" ? "9" : "8") : (okres == "K" ? "4" : "3")) + "/";
+            if (w22) v7_ns = "http://crd.gov.pl/wzor/2021/12/27/" + (okres == "K" ? "11149" : "11148") + "/";
+            else v7_ns = "http://crd.gov.pl/wzor/2020/05/08/" + (okres == "K" ? "9394" : "9393") + "/";
             v7_kod = "JPK_V7" + okres + (w22 ? " (2)" : " (1)");
             v7_wersja = (w22 ? "1-0E" : "1-2E");
             v7_wariant = (w22 ? "2" : "1");

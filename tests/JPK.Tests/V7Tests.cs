@@ -132,19 +132,29 @@ namespace LORMERIA.Tests
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "JPK.config"), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <appSettings>\n"
                 + "    <add key=\"jpk_adr1\" value=\"Biuro KSH\" />\n    <add key=\"jpk_nip\" value=\"7770001112\" />\n    <add key=\"jpk_urzad\" value=\"3010\" />\n"
-                + "    <add key=\"jpk_podmiot\" value=\"P\" />\n    <add key=\"jpk_folder_out\" value=\"" + Ui.OutDir() + "\" />\n  </appSettings>\n</configuration>\n");
+                + "    <add key=\"jpk_podmiot\" value=\"P\" />\n    <add key=\"jpk_telefon\" />\n    <add key=\"jpk_folder_out\" value=\"" + Ui.OutDir() + "\" />\n  </appSettings>\n</configuration>\n");
             string file = Path.Combine(folder, "zrodlo.xml");
             File.WriteAllText(file, Source);
             Ui.Config();
             string v7 = null;
             using (JPK_main m = new JPK_main(new[] { "KSH_DEC_K21", folder, file }))
+            using (var stop = new System.Windows.Forms.Timer { Interval = 30000 })
             {
-                Ui.Modal(() => Ui.Call(m, "JPK_main_Activated", null, EventArgs.Empty), w =>
+                // a start that never opens the window fails instead of waiting for ever
+                stop.Tick += (s, e) => m.Close();
+                stop.Start();
+                Ui.Modal(() => m.ShowDialog(), w =>
                 {
-                    if (w is jpk_v7) v7 = Ui.Get<string>(w, "plik_wynikowy7");
-                    return false;
+                    if (w is jpk_v7)
+                    {
+                        v7 = Ui.Get<string>(w, "plik_wynikowy7");
+                        w.Close();
+                        m.Close();
+                    }
+                    return true;
                 });
             }
+            Assert.NotNull(v7);
             XDocument x = XDocument.Parse(v7);
             Assert.Equal("http://crd.gov.pl/wzor/2020/05/08/9394/", x.Root.Name.NamespaceName);
             Assert.Equal("VAT-7K (15)", x.Descendants().Single(e => e.Name.LocalName == "KodFormularzaDekl").Attribute("kodSystemowy").Value);
@@ -152,6 +162,7 @@ namespace LORMERIA.Tests
             Assert.Equal("Biuro KSH", V(x, "PelnaNazwa"));
             Assert.Equal("3010", V(x, "KodUrzedu"));
             Assert.Equal(3, x.Descendants().Count(e => e.Name.LocalName == "SprzedazWiersz"));
+            Assert.DoesNotContain(x.Descendants(), e => e.Name.LocalName == "Telefon");
         }
     }
 }
