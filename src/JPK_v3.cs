@@ -1137,11 +1137,11 @@ namespace LORMERIA
                                                         // finds column "k_19".
                                                         string kk = nams.Substring(ii);
                                                         decimal netv = 0;
-                                                        // Dots are replaced with commas before parsing, so
-                                                        // the parse works only under a culture that uses a
-                                                        // comma decimal separator. Any failure leaves the
-                                                        // box at 0.
-                                                        try { netv = Convert.ToDecimal(vals.Replace(".", ",")); }
+                                                        // Commas are replaced with dots and the amount is
+                                                        // parsed with the invariant culture, so "12.50" and
+                                                        // "12,50" read alike on any machine. Any failure
+                                                        // leaves the box at 0.
+                                                        try { netv = Convert.ToDecimal(vals.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture); }
                                                         catch { }
                                                         rr[kk] = netv;
                                                     }
@@ -1237,7 +1237,7 @@ namespace LORMERIA
                                                         int ii = nams.IndexOf("K_");
                                                         string kk = nams.Substring(ii);
                                                         decimal netv = 0;
-                                                        try { netv = Convert.ToDecimal(vals.Replace(".", ",")); }
+                                                        try { netv = Convert.ToDecimal(vals.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture); }
                                                         catch { }
                                                         rr[kk] = netv;
                                                     }
@@ -1383,17 +1383,17 @@ namespace LORMERIA
                 catch { }
 
                 // A row without a net amount at 23% is skipped. Any other empty or invalid amount
-                // in the row throws, because there is no try block here.
+                // in the row counts as 0.
                 if (netto_23.Length > 0)
                 {
-                    decimal nt23 = Convert.ToDecimal(netto_23.Replace(".", ","));
-                    decimal vt23 = Convert.ToDecimal(vat_23.Replace(".", ","));
-                    decimal nt8 = Convert.ToDecimal(netto_8.Replace(".", ","));
-                    decimal vt8 = Convert.ToDecimal(vat_8.Replace(".", ","));
-                    decimal nt5 = Convert.ToDecimal(netto_5.Replace(".", ","));
-                    decimal vt5 = Convert.ToDecimal(vat_5.Replace(".", ","));
-                    decimal nt0 = Convert.ToDecimal(netto_0.Replace(".", ","));
-                    decimal ntzw = Convert.ToDecimal(netto_zw.Replace(".", ","));
+                    decimal nt23 = 0; try { nt23 = Convert.ToDecimal(netto_23.Replace(".", ",")); } catch { }
+                    decimal vt23 = 0; try { vt23 = Convert.ToDecimal(vat_23.Replace(".", ",")); } catch { }
+                    decimal nt8 = 0; try { nt8 = Convert.ToDecimal(netto_8.Replace(".", ",")); } catch { }
+                    decimal vt8 = 0; try { vt8 = Convert.ToDecimal(vat_8.Replace(".", ",")); } catch { }
+                    decimal nt5 = 0; try { nt5 = Convert.ToDecimal(netto_5.Replace(".", ",")); } catch { }
+                    decimal vt5 = 0; try { vt5 = Convert.ToDecimal(vat_5.Replace(".", ",")); } catch { }
+                    decimal nt0 = 0; try { nt0 = Convert.ToDecimal(netto_0.Replace(".", ",")); } catch { }
+                    decimal ntzw = 0; try { ntzw = Convert.ToDecimal(netto_zw.Replace(".", ",")); } catch { }
 
                     DataRow r2 = tbs.NewRow();
                     r2["NrKontrahenta"] = ktr_nip(nip);
@@ -2215,7 +2215,8 @@ namespace LORMERIA
                 string ktr_nipx = ktr_nip(rs["NrDostawcy"].ToString());
                 // The first two characters of the supplier number decide the country code. If they
                 // parse as a positive integer the number is treated as Polish. ktr_nip returns at
-                // least 10 characters or "brak", so Substring(0, 2) cannot go out of range.
+                // least 10 characters or "brak", so Substring(0, 2) cannot go out of range. A
+                // supplier with no number ("brak") gets no country code.
                 string ktr_kraj = ktr_nipx.Substring(0, 2);
                 int iss = 0;
                 try { iss = Convert.ToInt32(ktr_kraj); }
@@ -2223,7 +2224,8 @@ namespace LORMERIA
                 if (iss > 0) ktr_kraj = "PL";
                 if (ktr_kraj == "PL") ktr_nipx = cv_proc.cnv_nip(ktr_nipx);
 
-                sb.Append("\t\t").Append("<tns:KodKrajuNadaniaTIN>" + ktr_kraj + "</tns:KodKrajuNadaniaTIN>").Append(ls);
+                if (ktr_nipx != "brak")
+                    sb.Append("\t\t").Append("<tns:KodKrajuNadaniaTIN>" + ktr_kraj + "</tns:KodKrajuNadaniaTIN>").Append(ls);
                 sb.Append("\t\t").Append("<tns:NrDostawcy>" + ktr_nipx + "</tns:NrDostawcy>").Append(ls);
                 nam1 = System.Web.HttpUtility.HtmlEncode(rs["NazwaDostawcy"].ToString()); 
                 sb.Append("\t\t").Append("<tns:NazwaDostawcy>" + (nam1.Trim().Length > 0 ? nam1 : "brak") + "</tns:NazwaDostawcy>").Append(ls);
@@ -2381,7 +2383,11 @@ namespace LORMERIA
                 {
                     File.WriteAllText(file_out, dane_wyns, utf8noBOM);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Nie mogę zapisać pliku: " + file_out + Environment.NewLine + ex.Message, "Problem z zapisem...");
+                    return;
+                }
                  
 
                 if (jpk_xls == "TAK")
@@ -2439,7 +2445,11 @@ namespace LORMERIA
                 {
                     File.WriteAllText(file_out, dane_wyns, utf8noBOM);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Nie mogę zapisać pliku: " + file_out + Environment.NewLine + ex.Message, "Problem z zapisem...");
+                    return;
+                }
 
                 MessageBox.Show("Zapisałem: " + file_out, "GOTOWE...");
                 return;

@@ -125,9 +125,7 @@ namespace LORMERIA {
                             poz = new poz_bil(); poz.kolumna = "B,III"; poz.opis = "Inwestycje krótkoterminowe, w tym:"; poz.elementy = new string[] { "B,III,A" }; poz.status = "BASE";
                             wiersz = tb_A.NewRow(); wiersz["linia"] = poz; tb_A.Rows.Add(wiersz);
 
-                            // Its elementy value "B,III,1,A" does not match the child's kolumna
-                            // "B,III,A,1" in the next row. The strings are left as they are.
-                            poz = new poz_bil(); poz.kolumna = "B,III,A"; poz.opis = "- Krótkoterminowe aktywa finansowe, w tym:"; poz.elementy = new string[] { "B,III,1,A" }; poz.status = "SUB";
+                            poz = new poz_bil(); poz.kolumna = "B,III,A"; poz.opis = "- Krótkoterminowe aktywa finansowe, w tym:"; poz.elementy = new string[] { "B,III,A,1" }; poz.status = "SUB";
                             wiersz = tb_A.NewRow(); wiersz["linia"] = poz; tb_A.Rows.Add(wiersz);
 
                             poz = new poz_bil(); poz.kolumna = "B,III,A,1"; poz.opis = "- środki pieniężne w kasie i na rachunkach"; poz.elementy = new string[] { }; poz.status = "SUB";
@@ -471,9 +469,7 @@ namespace LORMERIA {
                             poz = new poz_bil(); poz.kolumna = "A,II,1"; poz.opis = "- kapitał (fundusz) zapasowy"; poz.elementy = new string[] { }; poz.status = "SUB";
                             wiersz = tb_P.NewRow(); wiersz["linia"] = poz; tb_P.Rows.Add(wiersz);
 
-                            // This line is marked BASE, but its elementy is empty, while the next
-                            // row "A,III,1" is still added as its SUB line.
-                            poz = new poz_bil(); poz.kolumna = "A,III"; poz.opis = "Kapitał (fundusz) z aktualizacji wyceny"; poz.elementy = new string[] { }; poz.status = "BASE";
+                            poz = new poz_bil(); poz.kolumna = "A,III"; poz.opis = "Kapitał (fundusz) z aktualizacji wyceny"; poz.elementy = new string[] { "A,III,1" }; poz.status = "BASE";
                             wiersz = tb_P.NewRow(); wiersz["linia"] = poz; tb_P.Rows.Add(wiersz);
 
                             poz = new poz_bil(); poz.kolumna = "A,III,1"; poz.opis = "- z tytułu aktualizacji wartości godziwej"; poz.elementy = new string[] { }; poz.status = "SUB";
@@ -508,7 +504,7 @@ namespace LORMERIA {
                             poz = new poz_bil(); poz.kolumna = "B,II,1"; poz.opis = "- z tytułu kredytów i pożyczek"; poz.status = "SUB"; poz.elementy = new string[] { };
                             wiersz = tb_P.NewRow(); wiersz["linia"] = poz; tb_P.Rows.Add(wiersz);
 
-                            poz = new poz_bil(); poz.kolumna = "B,III"; poz.opis = "Zobowiązania krótkoterminowe, w tym:"; poz.elementy = new string[] { "B,III,A", "B,III,B" }; poz.status = "BASE";
+                            poz = new poz_bil(); poz.kolumna = "B,III"; poz.opis = "Zobowiązania krótkoterminowe, w tym:"; poz.elementy = new string[] { "B,III,A", "B,III,B", "B,III,C" }; poz.status = "BASE";
                             wiersz = tb_P.NewRow(); wiersz["linia"] = poz; tb_P.Rows.Add(wiersz);
 
                             poz = new poz_bil(); poz.kolumna = "B,III,A"; poz.opis = "- z tytułu kredytów i pożyczek"; poz.elementy = new string[] { }; poz.status = "SUB";
@@ -523,8 +519,6 @@ namespace LORMERIA {
                             poz = new poz_bil(); poz.kolumna = "B,III,B,2"; poz.opis = "- powyżej 12 miesięcy"; poz.elementy = new string[] { }; poz.status = "SUB";
                             wiersz = tb_P.NewRow(); wiersz["linia"] = poz; tb_P.Rows.Add(wiersz);
 
-                            // "B,III,C" is not listed in the parent's elementy and has no status,
-                            // so nothing under "B,III" points to it.
                             poz = new poz_bil(); poz.kolumna = "B,III,C"; poz.opis = "fundusze specjalne"; poz.elementy = new string[] { };
                             wiersz = tb_P.NewRow(); wiersz["linia"] = poz; tb_P.Rows.Add(wiersz);
 
@@ -766,9 +760,7 @@ namespace LORMERIA {
                             poz = new poz_bil(); poz.kolumna = "C,1"; poz.opis = "- aktualizacja wartości aktywów"; poz.elementy = new string[] { }; poz.status = "SUB";
                             wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
-                            // Its elementy holds "C,1", while its own sub-line, added next, is
-                            // "D,1".
-                            poz = new poz_bil(); poz.kolumna = "D"; poz.opis = "Pozostałe koszty i straty, w tym:"; poz.elementy = new string[] { "C,1" }; poz.status = "BASE";
+                            poz = new poz_bil(); poz.kolumna = "D"; poz.opis = "Pozostałe koszty i straty, w tym:"; poz.elementy = new string[] { "D,1" }; poz.status = "BASE";
                             wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
                             poz = new poz_bil(); poz.kolumna = "D,1"; poz.opis = "- aktualizacja wartości aktywów"; poz.elementy = new string[] { }; poz.status = "SUB";
@@ -894,9 +886,7 @@ namespace LORMERIA {
                                 poz = new poz_bil(); poz.kolumna = ""; poz.opis = "Rachunek zysków i strat (wariant porównawczy)"; poz.elementy = new string[] { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J" };
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
-                                // The elementy array lists three children, but "A,IV" is added
-                                // below as a fourth row under "A".
-                                poz = new poz_bil(); poz.kolumna = "A"; poz.opis = "Przychody netto ze sprzedaży i zrównane z nimi"; poz.elementy = new string[] { "A,I", "A,II", "A,III" };
+                                poz = new poz_bil(); poz.kolumna = "A"; poz.opis = "Przychody netto ze sprzedaży i zrównane z nimi"; poz.elementy = new string[] { "A,I", "A,II", "A,III", "A,IV" };
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
                                 poz = new poz_bil(); poz.kolumna = "A,I"; poz.opis = "Przychody netto ze sprzedaży"; if (to_24) { poz.opis = "Przychody netto ze sprzedaży produktów"; } poz.elementy = new string[] { };
@@ -932,9 +922,7 @@ namespace LORMERIA {
                                 poz = new poz_bil(); poz.kolumna = "B,V,1"; poz.opis = "– emerytalne"; poz.elementy = new string[] { }; poz.status = "SUB";
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
-                                // This line is marked BASE with empty elementy, yet it still gets
-                                // a SUB row "B,VI,1" after it.
-                                poz = new poz_bil(); poz.kolumna = "B,VI"; poz.opis = "Pozostałe koszty, w tym:"; poz.elementy = new string[] { }; poz.status = "BASE";
+                                poz = new poz_bil(); poz.kolumna = "B,VI"; poz.opis = "Pozostałe koszty, w tym:"; poz.elementy = new string[] { "B,VI,1" }; poz.status = "BASE";
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
                                 poz = new poz_bil(); poz.kolumna = "B,VI,1"; poz.opis = "– wartość sprzedanych towarów i materiałów"; poz.elementy = new string[] { }; poz.status = "SUB";
@@ -981,10 +969,9 @@ namespace LORMERIA {
                                 poz = new poz_bil(); poz.kolumna = "F,IV"; poz.opis = "Aktualizacja wartości aktywów finansowych"; poz.elementy = new string[] { };
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
-                                // The description repeats "Pozostałe koszty operacyjne" from "E".
                                 // Its children are finance-cost lines, and H subtracts G as a
                                 // cost.
-                                poz = new poz_bil(); poz.kolumna = "G"; poz.opis = "Pozostałe koszty operacyjne, w tym:"; poz.elementy = new string[] { "G,I", "G,II", "G,III" };
+                                poz = new poz_bil(); poz.kolumna = "G"; poz.opis = "Koszty finansowe, w tym:"; poz.elementy = new string[] { "G,I", "G,II", "G,III" };
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
                                 poz = new poz_bil(); poz.kolumna = "G,I"; poz.opis = "Odsetki, w tym:"; poz.elementy = new string[] { "G,I,1" }; poz.status = "BASE";
@@ -1023,9 +1010,7 @@ namespace LORMERIA {
 
                             if (rbzs_K.Checked) {
 
-                                // The root lists up to "P", but no line "P" is added in this
-                                // variant. The last line added is "O".
-                                poz = new poz_bil(); poz.kolumna = ""; poz.opis = "Rachunek zysków i strat (wariant kalkulacyjny)"; poz.elementy = new string[] { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P" };
+                                poz = new poz_bil(); poz.kolumna = ""; poz.opis = "Rachunek zysków i strat (wariant kalkulacyjny)"; poz.elementy = new string[] { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O" };
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
                                 // "A,J" comes first in elementy and is a SUB "of which" line,
@@ -1070,9 +1055,7 @@ namespace LORMERIA {
                                 poz = new poz_bil(); poz.kolumna = "G"; poz.opis = "Pozostałe przychody operacyjne"; poz.elementy = new string[] { "G,I", "G,II", "G,III", "G,IV" };
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
-                                // "G,I" and "G,III" carry the same meaning, and "G,I" has no SUB
-                                // status despite its dash. The texts are kept exactly as they are.
-                                poz = new poz_bil(); poz.kolumna = "G,I"; poz.opis = "– aktualizacja wartości aktywów niefinansowych"; poz.elementy = new string[] { };
+                                poz = new poz_bil(); poz.kolumna = "G,I"; poz.opis = "Zysk z tytułu rozchodu niefinansowych aktywów trwałych"; poz.elementy = new string[] { };
                                 wiersz = tb_RZ.NewRow(); wiersz["linia"] = poz; tb_RZ.Rows.Add(wiersz);
 
                                 poz = new poz_bil(); poz.kolumna = "G,II"; poz.opis = "Dotacje"; poz.elementy = new string[] { };
@@ -1470,12 +1453,14 @@ namespace LORMERIA {
                     poz = new poz_bil(); poz.kolumna = "IA,IA_3,IA_3_1"; poz.opis = "Zmiany kapitału (funduszu) z aktualizacji wyceny"; poz.elementy = new string[] { "IA,IA_3,IA_3_1,IA_3_1_A", "IA,IA_3,IA_3_1,IA_3_1_B" }; poz.status = "SUB";
                     wiersz = tb_ZK.NewRow(); wiersz["linia"] = poz; tb_ZK.Rows.Add(wiersz);
 
-                    // This line and the next are both children of "IA_3_1". The second one's text
-                    // names a single reason for a decrease, not a generic heading.
+                    // This line and the next are both children of "IA_3_1".
                     poz = new poz_bil(); poz.kolumna = "IA,IA_3,IA_3_1,IA_3_1_A"; poz.opis = "zwiększenie (z tytułu)"; poz.elementy = new string[] { }; poz.status = "SUB";
                     wiersz = tb_ZK.NewRow(); wiersz["linia"] = poz; tb_ZK.Rows.Add(wiersz);
 
-                    poz = new poz_bil(); poz.kolumna = "IA,IA_3,IA_3_1,IA_3_1_B"; poz.opis = "– zbycia środków trwałych"; poz.elementy = new string[] { "IA,IA_3,IA_3_1,IA_3_1_B,IA_3_1_B_1" }; poz.status = "SUB";
+                    poz = new poz_bil(); poz.kolumna = "IA,IA_3,IA_3_1,IA_3_1_B"; poz.opis = "zmniejszenie (z tytułu)"; poz.elementy = new string[] { "IA,IA_3,IA_3_1,IA_3_1_B,IA_3_1_B_1" }; poz.status = "SUB";
+                    wiersz = tb_ZK.NewRow(); wiersz["linia"] = poz; tb_ZK.Rows.Add(wiersz);
+
+                    poz = new poz_bil(); poz.kolumna = "IA,IA_3,IA_3_1,IA_3_1_B,IA_3_1_B_1"; poz.opis = "– zbycia środków trwałych"; poz.elementy = new string[] { }; poz.status = "SUB";
                     wiersz = tb_ZK.NewRow(); wiersz["linia"] = poz; tb_ZK.Rows.Add(wiersz);
 
                     poz = new poz_bil(); poz.kolumna = "IA,IA_3,IA_3_2"; poz.opis = "Kapitał (fundusz) z aktualizacji wyceny na koniec okresu"; poz.elementy = new string[] { }; poz.status = "SUB";
@@ -1496,9 +1481,7 @@ namespace LORMERIA {
                     poz = new poz_bil(); poz.kolumna = "IA,IA_4,IA_4_2"; poz.opis = "Pozostałe kapitały (fundusze) rezerwowe na koniec okresu"; poz.elementy = new string[] { }; poz.status = "SUB";
                     wiersz = tb_ZK.NewRow(); wiersz["linia"] = poz; tb_ZK.Rows.Add(wiersz);
 
-                    // "IA,IA_5,IA_5_2" appears twice in elementy. Any code that sums or walks
-                    // elementy will see it twice.
-                    poz = new poz_bil(); poz.kolumna = "IA,IA_5"; poz.opis = "Zysk (strata) z lat ubiegłych na początek okresu"; poz.elementy = new string[] { "IA,IA_5,IA_5_1", "IA,IA_5,IA_5_2", "IA,IA_5,IA_5_2", "IA,IA_5,IA_5_3", "IA,IA_5,IA_5_4", "IA,IA_5,IA_5_5", "IA,IA_5,IA_5_6", "IA,IA_5,IA_5_7" }; poz.status = "BASE";
+                    poz = new poz_bil(); poz.kolumna = "IA,IA_5"; poz.opis = "Zysk (strata) z lat ubiegłych na początek okresu"; poz.elementy = new string[] { "IA,IA_5,IA_5_1", "IA,IA_5,IA_5_2", "IA,IA_5,IA_5_3", "IA,IA_5,IA_5_4", "IA,IA_5,IA_5_5", "IA,IA_5,IA_5_6", "IA,IA_5,IA_5_7" }; poz.status = "BASE";
                     wiersz = tb_ZK.NewRow(); wiersz["linia"] = poz; tb_ZK.Rows.Add(wiersz);
 
                     poz = new poz_bil(); poz.kolumna = "IA,IA_5,IA_5_1"; poz.opis = "Zysk z lat ubiegłych na początek okresu"; poz.elementy = new string[] { "IA,IA_5,IA_5_1,IA_5_1_1", "IA,IA_5,IA_5_1,IA_5_1_2" }; poz.status = "SUB";
@@ -1550,9 +1533,7 @@ namespace LORMERIA {
                     poz = new poz_bil(); poz.kolumna = "IA,IA_5,IA_5_7"; poz.opis = "Zysk (strata) z lat ubiegłych na koniec okresu"; poz.elementy = new string[] { }; poz.status = "SUB";
                     wiersz = tb_ZK.NewRow(); wiersz["linia"] = poz; tb_ZK.Rows.Add(wiersz);
 
-                    // Besides its own three lines, elementy repeats five "IA_5" codes, so those
-                    // lines are listed under both IA_5 and IA_6.
-                    poz = new poz_bil(); poz.kolumna = "IA,IA_6"; poz.opis = "Wynik netto"; poz.elementy = new string[] { "IA,IA_6,IA_6_A", "IA,IA_6,IA_6_B", "IA,IA_6,IA_6_C", "IA,IA_5,IA_5_3", "IA,IA_5,IA_5_4", "IA,IA_5,IA_5_5", "IA,IA_5,IA_5_6", "IA,IA_5,IA_5_7" }; poz.status = "BASE";
+                    poz = new poz_bil(); poz.kolumna = "IA,IA_6"; poz.opis = "Wynik netto"; poz.elementy = new string[] { "IA,IA_6,IA_6_A", "IA,IA_6,IA_6_B", "IA,IA_6,IA_6_C" }; poz.status = "BASE";
                     wiersz = tb_ZK.NewRow(); wiersz["linia"] = poz; tb_ZK.Rows.Add(wiersz);
 
                     poz = new poz_bil(); poz.kolumna = "IA,IA_6,IA_6_A"; poz.opis = "zysk netto"; poz.elementy = new string[] { }; poz.status = "SUB";

@@ -206,8 +206,8 @@ namespace LORMERIA
       zawart.Append(">").Append(X_spac1);
 
       zawart.Append(nag).Append("<tns:Naglowek>").Append(X_spac1);
-      // ToShortDateString follows the current culture's short date pattern, so the text in these
-      // elements depends on the machine's regional settings.
+      // ToShortDateString follows the thread's short date pattern, which JPK_main sets to
+      // yyyy-MM-dd, so these elements get the schema's date form on any machine.
       zawart.Append(nag + nag).Append("<dtsf:OkresOd>" + data_od.ToShortDateString() + @"</dtsf:OkresOd>").Append(X_spac1);
       zawart.Append(nag + nag).Append("<dtsf:OkresDo>" + data_do.ToShortDateString() + @"</dtsf:OkresDo>").Append(X_spac1);
       zawart.Append(nag + nag).Append("<dtsf:DataSporzadzenia>" + data_sporz.ToShortDateString() + @"</dtsf:DataSporzadzenia>").Append(X_spac1);
@@ -437,7 +437,7 @@ namespace LORMERIA
       else { zawart.Append(add_key_bil(raport, "RZiSKalk", "", rzis)); }
       zawart.Append(nag).Append("</tns:" + s_rzis + ">").Append(X_spac1);
       //-------------------------------------> dodatki
-      if(rbr_3.Checked)
+      if(rbr_1.Checked || rbr_2.Checked || rbr_3.Checked)
       {
         // In the old variant, this element name is spelled "Jednstka", unlike the later schemas.
         // The spelling here must match whichever schema is in use.
@@ -497,21 +497,21 @@ namespace LORMERIA
           // Amounts are written with two decimals in zloty and as whole numbers in thousands.
           string fmt = "#0.00";
           if(s_thou) { fmt = "#0"; }
-          // Convert.ToDecimal parses with the current culture. Text that is empty or does not
-          // parse counts as 0 and is not reported.
-          decimal r1 = 0; try{ r1 = Convert.ToDecimal(tbBA[i].Text); } catch{}
+          // Convert.ToDecimal parses with the current culture. Empty text counts as 0; text that
+          // does not parse is reported and no file is written.
+          decimal r1 = 0; try{ r1 = Convert.ToDecimal(tbBA[i].Text); } catch{ if(tbBA[i].Text.Trim().Length > 0) { MessageBox.Show("Błędna kwota: " + tbBA[i].Text, ekey); return; } }
           // Under a culture with a decimal comma, 1234.5 formats as "1234,50" and is turned into
           // "1234.50". In thousands it becomes "1235", rounded by the "#0" format.
           string BAs = r1.ToString( fmt ).Replace(",", ".");
-          decimal r2 = 0; try{ r2 = Convert.ToDecimal(tbBB[i].Text); } catch{}
+          decimal r2 = 0; try{ r2 = Convert.ToDecimal(tbBB[i].Text); } catch{ if(tbBB[i].Text.Trim().Length > 0) { MessageBox.Show("Błędna kwota: " + tbBB[i].Text, ekey); return; } }
           string BBs = r2.ToString( fmt ).Replace(",", ".");
-          decimal r3 = 0; try{ r3 = Convert.ToDecimal(tbBC[i].Text); } catch{}
+          decimal r3 = 0; try{ r3 = Convert.ToDecimal(tbBC[i].Text); } catch{ if(tbBC[i].Text.Trim().Length > 0) { MessageBox.Show("Błędna kwota: " + tbBC[i].Text, ekey); return; } }
           string BCs = r3.ToString( fmt ).Replace(",", ".");
-          decimal r4 = 0; try{ r4 = Convert.ToDecimal(tbPA[i].Text); } catch{}
+          decimal r4 = 0; try{ r4 = Convert.ToDecimal(tbPA[i].Text); } catch{ if(tbPA[i].Text.Trim().Length > 0) { MessageBox.Show("Błędna kwota: " + tbPA[i].Text, ekey); return; } }
           string PAs = r4.ToString( fmt ).Replace(",", ".");
-          decimal r5 = 0; try{ r5 = Convert.ToDecimal(tbPB[i].Text); } catch{}
+          decimal r5 = 0; try{ r5 = Convert.ToDecimal(tbPB[i].Text); } catch{ if(tbPB[i].Text.Trim().Length > 0) { MessageBox.Show("Błędna kwota: " + tbPB[i].Text, ekey); return; } }
           string PBs = r5.ToString( fmt ).Replace(",", ".");
-          decimal r6 = 0; try{ r6 = Convert.ToDecimal(tbPC[i].Text); } catch{}
+          decimal r6 = 0; try{ r6 = Convert.ToDecimal(tbPC[i].Text); } catch{ if(tbPC[i].Text.Trim().Length > 0) { MessageBox.Show("Błędna kwota: " + tbPC[i].Text, ekey); return; } }
           string PCs = r6.ToString( fmt ).Replace(",", ".");
 
           zawart.Append(nag + nag + nag).Append("<dtsf:" + ekey + @">").Append(ls);
@@ -617,7 +617,7 @@ namespace LORMERIA
         string plk = SF2_ver + "_" + jpk_nip.Replace(" ", "") + "_" + data_od.ToString("yyyyMMdd") + "_" + data_do.ToString("yyyyMMdd") + ".xml";
 
         // If the folder cannot be created, the user is told but the method continues. The later
-        // write then fails inside its own try.
+        // write then fails inside its own try, which says so and stops.
         if(!Directory.Exists(fol))
         {
           try
@@ -651,11 +651,15 @@ namespace LORMERIA
         {
           try
           {
-            // Any write error is caught and ignored. The XML is still shown, its path is still
-            // stored in akt_plk, and xml_convert still runs.
+            // A write error is shown and ends here: nothing is previewed, akt_plk keeps its old
+            // path and xml_convert does not run.
             File.WriteAllText( filename, sw , bez_bom);
           }
-          catch { }
+          catch(Exception ex)
+          {
+            MessageBox.Show("Nie mogę zapisać pliku: " + filename + Environment.NewLine + ex.Message, "Problem z zapisem...");
+            return;
+          }
           // The preview is prefixed with the current time and a blank line, so the shown text is
           // not identical to the saved file.
           rt_xml.Text = DateTime.Now.ToString() + Environment.NewLine + Environment.NewLine + sw;

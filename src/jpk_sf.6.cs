@@ -287,8 +287,10 @@ namespace LORMERIA
             else
             {
                 string wyd = "Wydruk: " + prog_name + " v." + prog_wer + ", " + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
-                g.DrawString(wyd, new Font("Arial", 5, FontStyle.Italic), Brushes.Black, new PointF(pc_no_X_L - 5, pc_do_Y_T - 50), sf);
+                using (Font arv5 = new Font("Arial", 5, FontStyle.Italic))
+                    g.DrawString(wyd, arv5, Brushes.Black, new PointF(pc_no_X_L - 5, pc_do_Y_T - 50), sf);
             }
+            sf.Dispose(); bla2.Dispose(); bla1.Dispose(); bla01.Dispose(); arv6.Dispose(); arv8.Dispose(); arv10.Dispose();
         }
 
         public static void draw_rec(Graphics g, int x, int y, int wd, int hg, int grs)
@@ -364,7 +366,7 @@ namespace LORMERIA
                 if (ok)
                 {
                     try { File.WriteAllText(plk_path, naglowki, enc); }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show("Nie mogę zapisać pliku: " + plk_path + Environment.NewLine + ex.Message, "Problem z zapisem..."); return; }
                     MessageBox.Show(plk_path);
                     akt_plk = plk_path;
                 }
@@ -500,6 +502,7 @@ namespace LORMERIA
         private void xml_convert(bool get, string last, string zakr)
         {
             zals = new List<zalacznik>();
+            for (int i = pn_zals.Controls.Count - 1; i >= 0; i--) pn_zals.Controls[i].Dispose();
             pn_zals.Controls.Clear();
             string dv = Environment.NewLine;
             rt_test.Text = "";

@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using System.Security;
 using System.Security.Principal;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace LORMERIA
 {
@@ -478,6 +479,9 @@ namespace LORMERIA
                     // The second name, with its different spelling, is matched too, so files that
                     // use that element name still load.
                     case "DodatkoweInformacjeIObjasnieniaJednstkaInna":
+                    // Small and micro entities write the same section under their own names.
+                    case "DodatkoweInformacjeIObjasnieniaJednostkaMala":
+                    case "InformacjeUzupelniajaceDoBilansuJednostkaMikro":
 
                         if (zakr == "")
                         {
@@ -508,6 +512,7 @@ namespace LORMERIA
                                 switch (jpk_strona)
                                 {
                                     case "DodatkoweInformacjeIObjasnienia":
+                                    case "InformacjeUzupelniajaceDoBilansu":
                                         bool za = false;
                                         if (zal_nr < 10)
                                         {
@@ -560,14 +565,10 @@ namespace LORMERIA
                                                     {
                                                         jpk_strona = el_naz(xx3a);
                                                         jpk_el_war = xx3a.Value;
-                                                        // The decimal point is changed to a comma before
-                                                        // parsing. Convert.ToDecimal uses the current
-                                                        // culture, so this only parses correctly where the
-                                                        // comma is the decimal separator. For example,
-                                                        // "1234.50" becomes "1234,50". On a culture that
-                                                        // uses a dot, that comma is taken as a group
-                                                        // separator and the value comes out wrong.
-                                                        decimal val = Convert.ToDecimal(jpk_el_war.ToString().Replace('.', ','));
+                                                        // A comma is changed to a dot and the amount is
+                                                        // parsed with the invariant culture, so "1234.50"
+                                                        // reads the same on any machine.
+                                                        decimal val = Convert.ToDecimal(jpk_el_war.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                                                         switch (jpk_strona)
                                                         {
                                                             case "RB":
@@ -611,7 +612,7 @@ namespace LORMERIA
                                                     {
                                                         jpk_strona = el_naz(xx3a);
                                                         jpk_el_war = xx3a.Value;
-                                                        decimal val = Convert.ToDecimal(jpk_el_war.ToString().Replace('.', ','));
+                                                        decimal val = Convert.ToDecimal(jpk_el_war.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                                                         switch (jpk_strona)
                                                         {
                                                             case "RB":
@@ -628,7 +629,7 @@ namespace LORMERIA
                                                     {
                                                         jpk_strona = el_naz(xx3a);
                                                         jpk_el_war = xx3a.Value;
-                                                        decimal val = Convert.ToDecimal(jpk_el_war.ToString().Replace('.', ','));
+                                                        decimal val = Convert.ToDecimal(jpk_el_war.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                                                         switch (jpk_strona)
                                                         {
                                                             case "RB":
@@ -683,7 +684,7 @@ namespace LORMERIA
                 {
                     // The +1 skips the separator that follows the prefix.
                     string sk = spar.Substring(tp_bil.Length+1);
-                    decimal val2 = Convert.ToDecimal(val.Replace(".", ","));
+                    decimal val2 = Convert.ToDecimal(val.Replace(",", "."), CultureInfo.InvariantCulture);
                     fill_one_field(tp_bil, sk.Replace("_", ","), name, val2);
                 }
             }
@@ -709,7 +710,7 @@ namespace LORMERIA
                 if (spar != tp_bil)
                 {
                     string sk = spar;
-                    decimal val2 = Convert.ToDecimal(val.Replace(".", ","));
+                    decimal val2 = Convert.ToDecimal(val.Replace(",", "."), CultureInfo.InvariantCulture);
                     fill_one_field(tp_bil, sk.Replace("_", ","), name, val2);
                 }
             }
@@ -849,7 +850,7 @@ namespace LORMERIA
                                 foreach (XElement xx3 in xx2.Elements())
                                 {
                                     cname = el_naz(xx3);
-                                    decimal val = Convert.ToDecimal(xx3.Value.ToString().Replace('.', ','));
+                                    decimal val = Convert.ToDecimal(xx3.Value.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                                     switch (cname)
                                     {
                                         case "KwotaA":
@@ -868,7 +869,7 @@ namespace LORMERIA
                                 foreach (XElement xx3 in xx2.Elements())
                                 {
                                     cname = el_naz(xx3);
-                                    decimal val = Convert.ToDecimal(xx3.Value.ToString().Replace('.', ','));
+                                    decimal val = Convert.ToDecimal(xx3.Value.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                                     switch (cname)
                                     {
                                         case "KwotaA":
@@ -934,8 +935,10 @@ namespace LORMERIA
                 {
                     forreading = File.ReadAllBytes(file_path_name);
                 }
-                catch (IOException)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Nie mogę odczytać pliku: " + file_path_name + Environment.NewLine + ex.Message, "Nic z tego...");
+                    return;
                 }
 
                 try
@@ -946,8 +949,8 @@ namespace LORMERIA
                 {
                 }
 
-                // An empty or unreadable file leaves the text empty, so the slot stores only the
-                // name, with no content.
+                // An empty file leaves the text empty, so the slot stores only the name, with no
+                // content. An unreadable one is refused above.
                 if (forreading != null && forreading.Length != 0)
                 {
                     str1 = Convert.ToBase64String(forreading);
@@ -1007,6 +1010,8 @@ namespace LORMERIA
                 }
                 catch
                 {
+                    MessageBox.Show("Zawartość załącznika jest uszkodzona...", "Nic z tego...");
+                    return;
                 }
 
                 string ftyp = "pdf";
@@ -1023,8 +1028,10 @@ namespace LORMERIA
                         stream.Write(forreading, 0, forreading.Length);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Nie udało się: " + ex.Message.ToString(), "Hm...");
+                    return;
                 }
 
                 Process p = new Process();
@@ -1070,6 +1077,8 @@ namespace LORMERIA
                     }
                     catch
                     {
+                        MessageBox.Show("Zawartość załącznika jest uszkodzona...", "Nic z tego...");
+                        return;
                     }
                     string ftyp = Path.GetExtension(fpath);
 
@@ -1094,8 +1103,10 @@ namespace LORMERIA
                             stream.Write(forreading, 0, forreading.Length);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Nie udało się: " + ex.Message.ToString(), "Hm...");
+                        return;
                     }
 
                     Process p = new Process();

@@ -10,9 +10,9 @@ namespace LORMERIA.Tests
 {
     public class SfTests
     {
-        static void SfConfig()
+        static void SfConfig(params string[] more)
         {
-            Ui.Config("jpk_nip", "526-000-12-46", "jpk_krs", "0000123456", "jpk_pkd", "62.01.Z", "jpk_adr1", "Spółka SF", "jpk_miasto", "Kraków");
+            Ui.Config(new[] { "jpk_nip", "526-000-12-46", "jpk_krs", "0000123456", "jpk_pkd", "62.01.Z", "jpk_adr1", "Spółka SF", "jpk_miasto", "Kraków" }.Concat(more).ToArray());
             Ui.CleanOut();
         }
 
@@ -129,6 +129,53 @@ namespace LORMERIA.Tests
                 Load(true, file, "", "", f);
                 Assert.Equal("1000,00", Box(f, "aktywa", "A,I,1").Text);
                 Assert.Equal("800,00", Box(f, "aktywa", "A,I,1", 'B').Text);
+            }
+        }
+
+        [Fact]
+        public void Small_entity_statement_keeps_its_additional_information_and_counts_goods_sales_in_revenue()
+        {
+            SfConfig();
+            string file;
+            using (jpk_sf f = new jpk_sf("LORMERIA", "7.42", true))
+            {
+                f.Show();
+                Ui.Get<RadioButton>(f, "rbr_2").Checked = true;
+                Box(f, "rzis", "A,IV").Text = "100";
+                Ui.Get<TextBox>(f, "tb_pid1BA").Text = "5";
+                Ui.Get<RichTextBox>(f, "rt_inf_dod1").Text = "Informacja mała";
+                Ui.Modal(() => Ui.Click(f, "bt_spf_Click"));
+                file = Ui.Get<string>(f, "akt_plk");
+            }
+            XDocument d = XDocument.Load(file);
+            Assert.Equal("100.00", Kwota(d, "A"));
+            XElement dod = d.Descendants().Single(e => e.Name.LocalName == "DodatkoweInformacjeIObjasnieniaJednostkaMala");
+            Assert.Equal("5.00", dod.Descendants().Single(e => e.Name.LocalName == "P_ID_1").Elements().First().Value);
+            using (jpk_sf f = Load(true, file))
+            {
+                Assert.Equal("Informacja mała", Ui.Get<RichTextBox>(f, "rt_inf_dod1").Text);
+                Assert.Equal("5,00", Ui.Get<TextBox>(f, "tb_pid1BA").Text);
+            }
+        }
+
+        [Fact]
+        public void Statement_with_a_bad_tax_amount_or_an_unwritable_folder_is_not_reported_as_saved()
+        {
+            string blocker = Path.Combine(Ui.OutDir(), "plik");
+            SfConfig("jpk_folder_out", Path.Combine(blocker, "raporty"));
+            File.WriteAllText(blocker, "");
+            using (jpk_sf f = new jpk_sf("LORMERIA", "7.42", true))
+            {
+                f.Show();
+                Ui.Get<TextBox>(f, "tb_pid2BA").Text = "12,5x";
+                Assert.Contains(Ui.Modal(() => Ui.Click(f, "bt_spf_Click")), t => t.StartsWith("P_ID_2"));
+                Ui.Get<TextBox>(f, "tb_pid2BA").Text = "";
+
+                string[] seen = Ui.Modal(() => Ui.Click(f, "bt_spf_Click"))
+                    .Concat(Ui.Modal(() => Ui.Call(f, "aktywa_plk", "AKTYWA", Ui.Get<object>(f, "aktywa")))).ToArray();
+                Assert.NotEmpty(seen);
+                Assert.All(seen, t => Assert.StartsWith("Problem z zapisem...", t));
+                Assert.Equal("", Ui.Get<string>(f, "akt_plk"));
             }
         }
     }

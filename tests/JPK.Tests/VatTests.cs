@@ -116,5 +116,53 @@ namespace LORMERIA.Tests
                 Assert.Equal("1980-02-03", os.Element(etd + "DataUrodzenia").Value);
             }
         }
+
+        [Fact]
+        public void Sources_read_alike_under_a_dot_culture_empty_krl_rates_and_a_supplier_without_number()
+        {
+            Ui.Config();
+            var pl = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var en = (System.Globalization.CultureInfo)new System.Globalization.CultureInfo("en-US").Clone();
+                en.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+                System.Threading.Thread.CurrentThread.CurrentCulture = en;
+                using (jpk_v3 f = Open())
+                {
+                    Load(f, 1, "JPK", Data("jpk_zrodlo.xml"));
+                    Ui.Get<TabControl>(f, "tab_plk").SelectedIndex = 2;
+                    XDocument v3 = XDocument.Parse(Ui.Get<RichTextBox>(f, "rt_p3").Text);
+                    Assert.Equal("339.03", v3.Descendants(Tns(v3) + "PodatekNalezny").Single().Value);
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = pl; }
+
+            using (jpk_v3 f = Open())
+            {
+                Load(f, 1, "JPK", Data("jpk_zrodlo.xml").Replace("<tns:NrDostawcy>1111111111</tns:NrDostawcy>", "<tns:NrDostawcy></tns:NrDostawcy>"));
+                Load(f, 2, "KRL", "FK/2;2020-06-11;2020-06-11;Klient L;Krótka 2;00-002;Warszawa;111-222-33-44;123.00;PLN;23;23.00;100.00;;;;;;;;;;;;");
+                Assert.Contains("Ilość rekordów: 1", Ui.Get<RichTextBox>(f, "rt_i2").Text);
+                Ui.Get<TabControl>(f, "tab_plk").SelectedIndex = 2;
+                XDocument v7 = XDocument.Parse(Ui.Get<string>(f, "plik_wynikowy7"));
+                Assert.Equal(new[] { "DE" }, v7.Descendants(Tns(v7) + "KodKrajuNadaniaTIN").Select(e => e.Value));
+            }
+        }
+
+        [Fact]
+        public void Save_into_a_folder_that_cannot_be_made_is_not_reported_as_saved()
+        {
+            Ui.CleanOut();
+            string blocker = Path.Combine(Ui.OutDir(), "plik");
+            File.WriteAllText(blocker, "");
+            Ui.Config("jpk_folder_out", Path.Combine(blocker, "raporty"));
+            using (jpk_v3 f = Open())
+            {
+                Load(f, 1, "JPK", Data("jpk_zrodlo.xml"));
+                Ui.Get<TabControl>(f, "tab_plk").SelectedIndex = 2;
+                string[] seen = Ui.Modal(() => Ui.Click(f, "bt_save_Click")).Concat(Ui.Modal(() => Ui.Click(f, "bt_save7_Click"))).ToArray();
+                Assert.NotEmpty(seen);
+                Assert.All(seen, t => Assert.StartsWith("Problem z zapisem...", t));
+            }
+        }
     }
 }
